@@ -111,7 +111,7 @@ namespace App
 				}
 				else
 				{
-					Core.items.Add(item);
+					item.Price = item.PricePerQ * item.Quantity;
 					Close();
 				}
 		}

@@ -76,8 +76,8 @@ namespace Data {
                     sup = findPersonById(toInt(information[3]), people);
                     System.Globalization.DateTimeFormatInfo dtf = new System.Globalization.DateTimeFormatInfo();
                     dtf.ShortDatePattern = "dd-MM-yyyy";
-                    // The date separator is set to '.' but the pattern uses '-', so it depends on
-                    // how Convert parses the text written by toSave.
+                    // The date separator is set to '.', so the day.month.year text written by
+                    // toSave, like "05.03.2014", parses as day 5, month 3, year 2014.
                     dtf.DateSeparator = ".";
                     DateTime date = Convert.ToDateTime(information[6], dtf);
                     // Invoice items are not stored in this format, so loaded invoices always start

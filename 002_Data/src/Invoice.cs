@@ -112,7 +112,7 @@ namespace Data {
             // items are left out.
             return id + "|" + name + "|" +
                 subscriber.CompanyId + "|" + supplier.CompanyId + "|" + 
-                dueDays + "|" + paid + "|" + created;
+                dueDays + "|" + paid + "|" + created.ToString("dd.MM.yyyy");
                 
         }
 
