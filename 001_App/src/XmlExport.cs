@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using Data;
@@ -18,37 +19,29 @@ namespace App
             bool all = scope.CompareTo("all") == 0;
 
             if (all || scope.CompareTo("people") == 0)
-                exportPeople();
+                export("people.xml", "people", "person", Core.people, writePerson);
             if (all || scope.CompareTo("invoices") == 0)
-                exportInvoices();
+                export("invoices.xml", "invoices", "invoice", Core.invoices, writeInvoice);
             if (all || scope.CompareTo("items") == 0)
-                exportItems();
+                export("items.xml", "items", "item", Core.items, writeItem);
         }
 
-        private XmlWriter create(string file)
-        {
-            XmlWriterSettings settings = new XmlWriterSettings();
-            settings.Indent = true;
-            return XmlWriter.Create(file, settings);
-        }
-
-        private void exportPeople()
+        /// <summary>
+        /// Writes one element named element for each record, inside a root element, replacing the
+        /// file's contents.
+        /// </summary>
+        private void export<T>(string file, string root, string element, IEnumerable<T> records, Action<XmlWriter, T> writeFields)
         {
             try {
-                using (XmlWriter xw = create("people.xml"))
+                XmlWriterSettings settings = new XmlWriterSettings();
+                settings.Indent = true;
+                using (XmlWriter xw = XmlWriter.Create(file, settings))
                 {
-                    xw.WriteStartElement("people");
-                    foreach (Person p in Core.people)
+                    xw.WriteStartElement(root);
+                    foreach (T record in records)
                     {
-                        xw.WriteStartElement("person");
-                        xw.WriteElementString("companyId", p.CompanyId.ToString());
-                        xw.WriteElementString("name", p.Name);
-                        xw.WriteElementString("surname", p.Surname);
-                        xw.WriteElementString("bankAccount", p.BankAccount);
-                        xw.WriteElementString("taxId", p.TaxId);
-                        xw.WriteElementString("street", p.Street);
-                        xw.WriteElementString("nr", p.NR.ToString());
-                        xw.WriteElementString("postCode", p.PostCode.ToString());
+                        xw.WriteStartElement(element);
+                        writeFields(xw, record);
                         xw.WriteEndElement();
                     }
                     xw.WriteEndElement();
@@ -56,55 +49,43 @@ namespace App
             } catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
-        private void exportInvoices()
+        private void writePerson(XmlWriter xw, Person p)
         {
-            try {
-                using (XmlWriter xw = create("invoices.xml"))
-                {
-                    xw.WriteStartElement("invoices");
-                    foreach (Invoice inv in Core.invoices)
-                    {
-                        xw.WriteStartElement("invoice");
-                        xw.WriteElementString("id", inv.ID.ToString());
-                        xw.WriteElementString("type", inv.Name);
-                        xw.WriteElementString("subscriber", inv.Subscriber.CompanyId.ToString());
-                        xw.WriteElementString("supplier", inv.Supplier.CompanyId.ToString());
-                        xw.WriteElementString("created", inv.Created.ToString(dateFormat));
-                        xw.WriteElementString("dueDate", inv.DueDate.ToString(dateFormat));
-                        xw.WriteElementString("dueDays", inv.DueDays.ToString());
-                        xw.WriteElementString("paid", inv.Paid.ToString());
-                        xw.WriteStartElement("items");
-                        foreach (Item i in inv.Items)
-                        {
-                            xw.WriteElementString("itemId", i.ID.ToString());
-                        }
-                        xw.WriteEndElement();
-                        xw.WriteEndElement();
-                    }
-                    xw.WriteEndElement();
-                }
-            } catch (Exception ex) { MessageBox.Show(ex.Message); }
+            xw.WriteElementString("companyId", p.CompanyId.ToString());
+            xw.WriteElementString("name", p.Name);
+            xw.WriteElementString("surname", p.Surname);
+            xw.WriteElementString("bankAccount", p.BankAccount);
+            xw.WriteElementString("taxId", p.TaxId);
+            xw.WriteElementString("street", p.Street);
+            xw.WriteElementString("nr", p.NR.ToString());
+            xw.WriteElementString("postCode", p.PostCode.ToString());
         }
 
-        private void exportItems()
+        private void writeInvoice(XmlWriter xw, Invoice inv)
         {
-            try {
-                using (XmlWriter xw = create("items.xml"))
-                {
-                    xw.WriteStartElement("items");
-                    foreach (Item i in Core.items)
-                    {
-                        xw.WriteStartElement("item");
-                        xw.WriteElementString("id", i.ID.ToString());
-                        xw.WriteElementString("description", i.Description);
-                        xw.WriteElementString("quantity", i.Quantity.ToString());
-                        xw.WriteElementString("pricePerQ", i.PricePerQ.ToString());
-                        xw.WriteElementString("price", i.Price.ToString());
-                        xw.WriteEndElement();
-                    }
-                    xw.WriteEndElement();
-                }
-            } catch (Exception ex) { MessageBox.Show(ex.Message); }
+            xw.WriteElementString("id", inv.ID.ToString());
+            xw.WriteElementString("type", inv.Name);
+            xw.WriteElementString("subscriber", inv.Subscriber.CompanyId.ToString());
+            xw.WriteElementString("supplier", inv.Supplier.CompanyId.ToString());
+            xw.WriteElementString("created", inv.Created.ToString(dateFormat));
+            xw.WriteElementString("dueDate", inv.DueDate.ToString(dateFormat));
+            xw.WriteElementString("dueDays", inv.DueDays.ToString());
+            xw.WriteElementString("paid", inv.Paid.ToString());
+            xw.WriteStartElement("items");
+            foreach (Item i in inv.Items)
+            {
+                xw.WriteElementString("itemId", i.ID.ToString());
+            }
+            xw.WriteEndElement();
+        }
+
+        private void writeItem(XmlWriter xw, Item i)
+        {
+            xw.WriteElementString("id", i.ID.ToString());
+            xw.WriteElementString("description", i.Description);
+            xw.WriteElementString("quantity", i.Quantity.ToString());
+            xw.WriteElementString("pricePerQ", i.PricePerQ.ToString());
+            xw.WriteElementString("price", i.Price.ToString());
         }
     }
 }
