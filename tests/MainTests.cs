@@ -59,5 +59,54 @@ namespace Tests
             Assert.EndsWith("Eva|Nová|300|||0|0|\n", File.ReadAllText("people.txt"));
             Assert.Equal(new[] { "Chcete data uložit?", "Chcete data uložit?" }, messages);
         }
+
+        [Fact]
+        public void SelectingAPersonListsTheInvoicesWhereTheyAreSubscriberOrSupplier()
+        {
+            start(PeopleTxt + "Eva|Nová|300|||0|0|\n", ItemsTxt,
+                InvoicesTxt + "11|Přijatá|200|300|7|True|01.02.2015\n12|Vydaná|300|100|7|True|01.02.2015\n");
+            list("listPrimary").SelectedIndex = 1;
+
+            Assert.Equal(new[] { 10, 11 }, list("listSecondary").Items.Cast<Invoice>().Select(i => i.ID));
+        }
+
+        [Fact]
+        public void ImportReadsTheChosenFileUpToABadLine()
+        {
+            start();
+            File.WriteAllText("import.txt", "3|Hřebík|100|1\nx|bad\n4|Podložka|5|2\n");
+            fileToChoose = Path.GetFullPath("import.txt");
+            click("Položka", "Importovat");
+
+            Assert.Equal(new[] { "Hřebík" }, Core.items.Select(i => i.Description));
+            Assert.Equal(new[] { "Item: 3 Hřebík 100 x 1 = 100" }, texts(list("listPrimary")));
+            Assert.Equal("Soubor nebyl nalezen.", messages[1]);
+            Assert.Equal("Soubor byl úspěšně načten.", messages[2]);
+        }
+
+        [Fact]
+        public void SelectingAnInvoiceListsItsItems()
+        {
+            start();
+            Core.invoices[0].addItem(Core.items[1]);
+            click("Faktura", "Zobrazit");
+            list("listPrimary").SelectedIndex = 0;
+
+            Assert.Equal(new[] { "Item: 2 Matka 10 x 5 = 50" }, texts(list("listSecondary")));
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedInvoiceAfterYes()
+        {
+            start();
+            click("Faktura", "Zobrazit");
+            list("listPrimary").SelectedIndex = 0;
+            answer = "Yes";
+            click("Faktura", "Smazat");
+
+            Assert.Equal(new[] { "Opravdu chcete smazat tuto fakturu?" }, messages);
+            Assert.Empty(Core.invoices);
+            Assert.Empty(list("listPrimary").Items);
+        }
     }
 }

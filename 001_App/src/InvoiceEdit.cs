@@ -53,8 +53,8 @@ namespace App
 			}
 			invoiceCtrl1.ComboSubscriber.SelectedIndex = invoiceCtrl1.ComboSubscriber.FindString(inv.Subscriber.Name + " " + inv.Subscriber.Surname);
 
-			invoiceCtrl1.DateTimeCreated.Text = inv.Created.ToString();
-			invoiceCtrl1.DateTimeDueDate.Text = inv.DueDate.ToString();
+			invoiceCtrl1.DateTimeCreated.Value = inv.Created;
+			invoiceCtrl1.DateTimeDueDate.Value = inv.DueDate;
 			invoiceCtrl1.TextBoxDueDays.Text = inv.DueDays.ToString();
 			if(inv.Paid) invoiceCtrl1.CheckBoxPaid.Checked = true;
 
@@ -121,8 +121,8 @@ namespace App
 
 			inv.Paid = invoiceCtrl1.CheckBoxPaid.Checked;
 
-			// This parses the text that the constructor produced with ToString, so both steps use
-			// the current culture.
+			// This parses the text that the picker shows for the date the constructor set, in the
+			// current culture.
 			inv.Created = DateTime.Parse(invoiceCtrl1.DateTimeCreated.Text);
 
 			if(invoiceCtrl1.TextBoxDueDays.Text != "")
