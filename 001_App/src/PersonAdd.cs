@@ -139,12 +139,12 @@ namespace App
 			//
 			this.personCtrl1.Location = new System.Drawing.Point(12, 12);
 			this.personCtrl1.Name = "personCtrl1";
-			this.personCtrl1.Size = new System.Drawing.Size(273, 211);
+			this.personCtrl1.Size = new System.Drawing.Size(273, 230);
 			this.personCtrl1.TabIndex = 0;
 			//
 			// buttonOk
 			//
-			this.buttonOk.Location = new System.Drawing.Point(129, 229);
+			this.buttonOk.Location = new System.Drawing.Point(129, 248);
 			this.buttonOk.Name = "buttonOk";
 			this.buttonOk.Size = new System.Drawing.Size(75, 23);
 			this.buttonOk.TabIndex = 1;
@@ -154,7 +154,7 @@ namespace App
 			//
 			// buttonCancel
 			//
-			this.buttonCancel.Location = new System.Drawing.Point(210, 229);
+			this.buttonCancel.Location = new System.Drawing.Point(210, 248);
 			this.buttonCancel.Name = "buttonCancel";
 			this.buttonCancel.Size = new System.Drawing.Size(75, 23);
 			this.buttonCancel.TabIndex = 2;
@@ -166,7 +166,7 @@ namespace App
 			//
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(289, 260);
+			this.ClientSize = new System.Drawing.Size(289, 279);
 			this.Controls.Add(this.buttonCancel);
 			this.Controls.Add(this.buttonOk);
 			this.Controls.Add(this.personCtrl1);

@@ -242,7 +242,7 @@ namespace App
 			this.Controls.Add(this.textBoxPostCode);
 			this.Controls.Add(this.labelPostCode);
 			this.Name = "PersonCtrl";
-			this.Size = new System.Drawing.Size(273, 211);
+			this.Size = new System.Drawing.Size(273, 230);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
