@@ -48,6 +48,37 @@ namespace Tests
         }
 
         [Fact]
+        public void ASaveAfterARejectedOneGivesEachCheckedItemOnce()
+        {
+            start();
+            click("Faktura", "Přidat novou");
+            InvoiceAdd add = dialog<InvoiceAdd>();
+            fill(add, "textBoxId", "12", "textBoxType", "Vydaná", "comboSubscriber", "Petra Malá", "textBoxDueDays", "21");
+            find<CheckedListBox>(add, "checkedListBoxInv").SetItemChecked(0, true);
+            find<CheckedListBox>(add, "checkedListBoxInv").SetItemChecked(1, true);
+            find<Button>(add, "buttonOk").PerformClick();
+            fill(add, "comboSupplier", "Jan Novák");
+            find<Button>(add, "buttonOk").PerformClick();
+
+            Assert.True(add.IsDisposed);
+            Assert.Equal(Core.items, Core.invoices[1].Items);
+
+            click("Faktura", "Zobrazit");
+            list("listPrimary").SelectedIndex = 0;
+            click("Faktura", "Upravit");
+            InvoiceEdit edit = dialog<InvoiceEdit>();
+            find<CheckedListBox>(edit, "checkedListBoxInv").SetItemChecked(1, true);
+            fill(edit, "textBoxDueDays", "");
+            find<Button>(edit, "buttonOk").PerformClick();
+            fill(edit, "textBoxDueDays", "14");
+            find<Button>(edit, "buttonOk").PerformClick();
+
+            Assert.True(edit.IsDisposed);
+            Assert.Equal(new[] { Core.items[1] }, Core.invoices[0].Items);
+            Assert.Equal(new[] { "Přijmení nemůže být prázdné\n", "Počet dní do splatnosti nemůže být prázdný\n" }, messages);
+        }
+
+        [Fact]
         public void EditFromThePersonsInvoicesChangesThatInvoice()
         {
             start();

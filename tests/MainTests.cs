@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using Data;
@@ -82,6 +83,24 @@ namespace Tests
             Assert.Equal(new[] { "Item: 3 Hřebík 100 x 1 = 100" }, texts(list("listPrimary")));
             Assert.Equal("Soubor nebyl nalezen.", messages[1]);
             Assert.Equal("Soubor byl úspěšně načten.", messages[2]);
+        }
+
+        [Fact]
+        public void ACancelledImportKeepsEachList()
+        {
+            start();
+            BindingList<Person> people = Core.people;
+            BindingList<Item> items = Core.items;
+            BindingList<Invoice> invoices = Core.invoices;
+            click("Osoba", "Importovat");
+            click("Faktura", "Importovat");
+            click("Položka", "Importovat");
+
+            Assert.Same(people, Core.people);
+            Assert.Same(invoices, Core.invoices);
+            Assert.Same(items, Core.items);
+            Assert.Equal(new[] { "Item: 1 Šroub 3 x 250 = 750", "Item: 2 Matka 10 x 5 = 50" }, texts(list("listPrimary")));
+            Assert.Empty(messages);
         }
 
         [Fact]

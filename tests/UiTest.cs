@@ -13,7 +13,7 @@ namespace Tests
     /// <summary>
     /// Runs a test in a new working directory with the program's Main window. A timer answers the
     /// modal boxes: a message box with the button named in answer (else OK), keeping its text in
-    /// messages, and a file dialog with fileToChoose.
+    /// messages, and a file dialog with fileToChoose, or Cancel when it is null.
     /// </summary>
     public abstract class UiTest : IDisposable
     {
@@ -66,8 +66,17 @@ namespace Tests
                     messages.Add((string)text.GetValue(f));
                     (buttons.FirstOrDefault(b => b.Text == answer) ?? buttons.First(b => b.Text == "OK")).PerformClick();
                 }
-                else if (f.Text == "Open" && fileToChoose != null && answered.Add(f))
+                else if (f.Text == "Open" && fileToChoose == null && answered.Add(f))
                 {
+                    buttons.First(b => b.Text == "Cancel").PerformClick();
+                }
+                else if (f.Text == "Open" && answered.Add(f))
+                {
+                    // Mono's dialog opens in the folder it remembers from an earlier run, which may
+                    // be gone; it is moved to the file's folder first.
+                    Control view = find<Control>(f, c => c.GetType().Name == "MWFFileView");
+                    view.GetType().GetMethod("ChangeDirectory", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(string) }, null)
+                        .Invoke(view, new object[] { null, Path.GetDirectoryName(fileToChoose) });
                     find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileToChoose;
                     buttons.First(b => b.Text == "Open").PerformClick();
                 }

@@ -7,7 +7,7 @@ namespace App
 {
     /// <summary>
     /// Reads the pipe-separated text files back into lists; each loader returns an empty list
-    /// rather than null when the file can't be read.
+    /// rather than null when the file can't be read, and null when the dialog is closed without OK.
     /// </summary>
     public class DataLoader
     {
@@ -67,7 +67,7 @@ namespace App
                     MessageBox.Show("Soubor nebyl nalezen.");
                 }
             }
-            return people;
+            return result == DialogResult.OK ? people : null;
         }
 
         public BindingList<Data.Item> loadItemsFromFile(String fileType = "txt", bool system = true)
@@ -118,7 +118,7 @@ namespace App
                     MessageBox.Show("Soubor nebyl nalezen.");
                 }
             }
-            return items;
+            return result == DialogResult.OK ? items : null;
         }
 
         public BindingList<Data.Invoice> loadInvoicesFromFile(String fileType = "txt", bool system = true)
@@ -181,7 +181,7 @@ namespace App
                     MessageBox.Show("Soubor nebyl nalezen.");
                 }
             }
-            return invoices;
+            return result == DialogResult.OK ? invoices : null;
         }
 
         /// <summary>

@@ -130,17 +130,10 @@ namespace App
                 }
                 
                 inv.Paid = invoiceCtrl1.CheckBoxPaid.Checked;
-                // Created, DueDays and the items are set even when an earlier check failed;
+                // Created and DueDays are set even when an earlier check failed;
                 // DueDays throws on empty or non-numeric text.
                 inv.Created = DateTime.Parse(invoiceCtrl1.DateTimeCreated.Text);
                 inv.DueDays = Int32.Parse(invoiceCtrl1.TextBoxDueDays.Text);
-
-                // Items are added on every attempt, so retrying after an error adds the checked
-                // items again.
-                foreach (Data.Item i in invoiceCtrl1.CheckedListBoxInv.CheckedItems)
-                {
-                    inv.addItem(i);
-                }
 
                 if (error) //if there is error, shout it
                 {
@@ -159,6 +152,10 @@ namespace App
                 {
                     // The invoice is only added to the shared list when no check failed; saving to
                     // disk is left to DataSaver.
+                    foreach (Data.Item i in invoiceCtrl1.CheckedListBoxInv.CheckedItems)
+                    {
+                        inv.addItem(i);
+                    }
                     Data.Core.invoices.Add(inv);
                     Close();
                 }

@@ -137,11 +137,6 @@ namespace App
 				errMsg.Add("Počet dní do splatnosti nemůže být prázdný");
 			}
 
-			foreach (Item item in invoiceCtrl1.CheckedListBoxInv.CheckedItems)
-			{
-				inv.addItem(item);
-			}
-
 			// All messages go into one box. The list and flag are reset so the next click starts
 			// fresh, and the dialog stays open.
 			if(error == true)
@@ -157,6 +152,10 @@ namespace App
 			}
 			else
 			{
+				foreach (Item item in invoiceCtrl1.CheckedListBoxInv.CheckedItems)
+				{
+					inv.addItem(item);
+				}
 				Close();
 			}
 		}
