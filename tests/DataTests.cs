@@ -31,6 +31,10 @@ namespace Tests
             BindingList<Person> loadedPeople = loader.loadPeople(Path.Combine(dir, "people.txt"));
             BindingList<Item> loadedItems = loader.loadItems(Path.Combine(dir, "items.txt"));
             BindingList<Invoice> loadedInvoices = loader.loadInvoices(Path.Combine(dir, "invoices.txt"), loadedPeople);
+            StringWriter console = new StringWriter();
+            Console.SetOut(console);
+            Assert.Empty(loader.loadPeople(Path.Combine(dir, "missing.txt")));
+            Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
             Directory.Delete(dir, true);
 
             Assert.Equal(people.Select(p => p.toSave()), loadedPeople.Select(p => p.toSave()));
@@ -38,6 +42,7 @@ namespace Tests
             Assert.Equal(invoices.Select(i => i.toSave()), loadedInvoices.Select(i => i.toSave()));
             Assert.Equal(new[] { new DateTime(2014, 3, 1), new DateTime(2026, 12, 14) }, loadedInvoices.Select(i => i.Created));
             Assert.Same(loadedPeople[1], loadedInvoices[0].Supplier);
+            Assert.StartsWith("Soubor " + Path.Combine(dir, "missing.txt") + " nenalezen nebo není co číst.", console.ToString());
         }
 
         [Fact]

@@ -5,8 +5,8 @@ using System.IO;
 
 namespace Data {
     /// <summary>
-    /// Reads pipe-separated text, one record per line. On a failure it keeps the records read
-    /// before it and returns them.
+    /// Reads pipe-separated text, one record per line. On a failure it writes the error to the
+    /// console, keeps the records read before it and returns them.
     /// </summary>
     public class DataLoaderOld {
         private string line;
@@ -27,7 +27,10 @@ namespace Data {
                         information[7]));
                 }
             }
-            catch (Exception) { }
+            catch (Exception e) {
+                Console.WriteLine("Soubor {0} nenalezen nebo není co číst.", file);
+                Console.WriteLine(e.Message);
+            }
             finally {
                 if (sr != null) sr.Close();
             }

@@ -7,8 +7,8 @@ namespace Data {
         private int quantity;
         private int pricePerQ;
         /// <summary>
-        /// This is a cached product, set only by the full constructor. Changing Quantity or
-        /// PricePerQ later does not update it.
+        /// This is a cached product, set by the full constructor and again whenever Quantity or
+        /// PricePerQ changes.
         /// </summary>
         private int price;
 
@@ -40,12 +40,12 @@ namespace Data {
 
         public int Quantity {
             get { return quantity; }
-            set { quantity = value; }
+            set { quantity = value; price = quantity * pricePerQ; }
         }
 
         public int PricePerQ {
             get { return pricePerQ; }
-            set { pricePerQ = value; }
+            set { pricePerQ = value; price = quantity * pricePerQ; }
         }
 
         public int Price {
