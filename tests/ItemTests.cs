@@ -38,6 +38,7 @@ namespace Tests
 
             Assert.True(add.IsDisposed);
             Assert.Equal("Item: 3 Hřebík 4 x 25 = 100", Core.items.Last().ToString());
+            Assert.Equal("Item: 3 Hřebík 4 x 25 = 100", texts(list("listPrimary")).Last());
         }
 
         [Fact]
@@ -49,11 +50,19 @@ namespace Tests
             list("listPrimary").SelectedIndex = 0;
             click("Položka", "Upravit");
             ItemEdit edit = dialog<ItemEdit>();
-            fill(edit, "textBoxQuantity", "5");
+            click("Osoba", "Zobrazit");
+            fill(edit, "textBoxDesc", "Vrut", "textBoxQuantity", "5", "textBoxPrice", "");
+            find<Button>(edit, "buttonOk").PerformClick();
+            fill(edit, "textBoxPrice", "2,5");
+            find<Button>(edit, "buttonOk").PerformClick();
+            Assert.Equal(new[] { "Cena za jednotku nemůže být prázdná\n", "Cena za jednotku musí být celé číslo\n" }, messages);
+            Assert.Equal("Item: 1 Šroub 3 x 250 = 750", Core.items[0].ToString());
+            fill(edit, "textBoxPrice", "250");
             find<Button>(edit, "buttonOk").PerformClick();
 
             Assert.True(edit.IsDisposed);
-            Assert.Equal(new[] { "Item: 1 Šroub 5 x 250 = 1250", "Item: 2 Matka 10 x 5 = 50" }, Core.items.Select(i => i.ToString()));
+            Assert.Equal(new[] { "Item: 1 Vrut 5 x 250 = 1250", "Item: 2 Matka 10 x 5 = 50" }, texts(list("listPrimary")));
+            Assert.Equal(new[] { "Item: 1 Vrut 5 x 250 = 1250", "Item: 2 Matka 10 x 5 = 50" }, Core.items.Select(i => i.ToString()));
             Assert.Equal(1250, Core.invoices[0].totalPrice());
         }
 
@@ -65,10 +74,13 @@ namespace Tests
             ItemAdd add = dialog<ItemAdd>();
             fill(add, "textBoxId", "1", "textBoxDesc", "Hřebík", "textBoxQuantity", "4", "textBoxPrice", "25");
             press(add, Keys.Return);
-            fill(add, "textBoxId", "3", "textBoxDesc", "");
+            fill(add, "textBoxId", "3a");
+            press(add, Keys.Return);
+            fill(add, "textBoxId", "3", "textBoxDesc", "", "textBoxQuantity", "čtyři");
             press(add, Keys.Return);
 
-            Assert.Equal(new[] { "Položka s tímto ID již existuje.", "Nesprávně zadné ID", "Popis nemůže být prázdný\n" }, messages);
+            Assert.Equal(new[] { "Položka s tímto ID již existuje.", "Nesprávně zadné ID", "Nesprávně zadné ID",
+                "Popis nemůže být prázdný\nMnožství musí být celé číslo\n" }, messages);
             Assert.False(add.IsDisposed);
             Assert.Equal(2, Core.items.Count);
 

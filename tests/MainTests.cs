@@ -41,6 +41,21 @@ namespace Tests
         }
 
         [Fact]
+        public void SaveGoesOnToTheOtherFilesWhenOneCannotBeOpened()
+        {
+            start();
+            // The program's first save, with the saver it starts with.
+            App.Main.saver = new App.DataSaver();
+            File.Delete("people.txt");
+            Directory.CreateDirectory("people.txt");
+            click("Soubor", "Uložit");
+
+            Assert.Single(messages);
+            Assert.Equal(ItemsTxt, File.ReadAllText("items.txt"));
+            Assert.Equal(InvoicesTxt, File.ReadAllText("invoices.txt"));
+        }
+
+        [Fact]
         public void CloseSavesOnlyAfterYes()
         {
             start();

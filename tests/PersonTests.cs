@@ -17,7 +17,6 @@ namespace Tests
             fill(add, "textBoxCompanyId", "300", "textBoxName", "Eva", "textBoxSurname", "Nová",
                 "textBoxBankAccount", "1-2/0300", "textBoxStreet", "Krátká", "textBoxNr", "9", "textBoxPostCode", "13000");
             find<Button>(add, "buttonOk").PerformClick();
-            click("Osoba", "Zobrazit");
 
             Assert.True(add.IsDisposed);
             Assert.Equal("Person: 300 Eva Nová", texts(list("listPrimary")).Last());
@@ -33,10 +32,16 @@ namespace Tests
             click("Osoba", "Upravit");
             PersonEdit edit = dialog<PersonEdit>();
             Assert.True(find<TextBox>(edit, "textBoxCompanyId").ReadOnly);
-            fill(edit, "textBoxSurname", "Nový", "textBoxNr", "6");
+            click("Položka", "Zobrazit");
+            fill(edit, "textBoxSurname", "Nový", "textBoxNr", "6a");
+            find<Button>(edit, "buttonOk").PerformClick();
+            Assert.Equal(new[] { "Číslo popisné musí být celé číslo\n" }, messages);
+            Assert.Equal("Jan|Novák|100|123-456789/0100|Hlavní|5|11000|CZ100", jan.toSave());
+            fill(edit, "textBoxNr", "6");
             find<Button>(edit, "buttonOk").PerformClick();
 
             Assert.True(edit.IsDisposed);
+            Assert.Equal(new[] { "Person: 100 Jan Nový", "Person: 200 Petra Malá" }, texts(list("listPrimary")));
             Assert.Same(jan, Core.people[0]);
             Assert.Equal(2, Core.people.Count);
             Assert.Equal("Jan|Nový|100|123-456789/0100|Hlavní|6|11000|CZ100", jan.toSave());
@@ -63,10 +68,13 @@ namespace Tests
             PersonAdd add = dialog<PersonAdd>();
             fill(add, "textBoxCompanyId", "100", "textBoxName", "Eva", "textBoxSurname", "Nová");
             find<Button>(add, "buttonOk").PerformClick();
-            fill(add, "textBoxCompanyId", "300", "textBoxSurname", "");
+            fill(add, "textBoxCompanyId", "3OO");
+            find<Button>(add, "buttonOk").PerformClick();
+            fill(add, "textBoxCompanyId", "300", "textBoxSurname", "", "textBoxPostCode", "130 00");
             find<Button>(add, "buttonOk").PerformClick();
 
-            Assert.Equal(new[] { "Osoba s tímto IČ již existuje.", "Nesprávně zadané IČ", "Přijmení nemůže být prázdné\n" }, messages);
+            Assert.Equal(new[] { "Osoba s tímto IČ již existuje.", "Nesprávně zadané IČ", "Nesprávně zadané IČ",
+                "Přijmení nemůže být prázdné\nPSČ musí být celé číslo\n" }, messages);
             Assert.False(add.IsDisposed);
             Assert.Equal(new[] { 100, 200 }, Core.people.Select(p => p.CompanyId));
         }

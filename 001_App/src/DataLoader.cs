@@ -18,7 +18,7 @@ namespace App
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             if (fileType.CompareTo("txt") == 0)
                 openFileDialog1.Filter = "Text Files (*.txt)|*.txt";
-            else if (fileType.CompareTo("cvs") == 0)
+            else if (fileType.CompareTo("csv") == 0)
                 openFileDialog1.Filter = "csv files (*.csv)|*.csv";
             else if (fileType.CompareTo("xml") == 0)
                 openFileDialog1.Filter = "xml files (*.xml)|*.xml";
@@ -77,7 +77,7 @@ namespace App
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             if (fileType.CompareTo("txt") == 0)
                 openFileDialog1.Filter = "Text Files (*.txt)|*.txt";
-            else if (fileType.CompareTo("cvs") == 0)
+            else if (fileType.CompareTo("csv") == 0)
                 openFileDialog1.Filter = "csv files (*.csv)|*.csv";
             else if (fileType.CompareTo("xml") == 0)
                 openFileDialog1.Filter = "xml files (*.xml)|*.xml";
@@ -128,7 +128,7 @@ namespace App
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             if (fileType.CompareTo("txt") == 0)
                 openFileDialog1.Filter = "Text Files (*.txt)|*.txt";
-            else if (fileType.CompareTo("cvs") == 0)
+            else if (fileType.CompareTo("csv") == 0)
                 openFileDialog1.Filter = "csv files (*.csv)|*.csv";
             else if (fileType.CompareTo("xml") == 0)
                 openFileDialog1.Filter = "xml files (*.xml)|*.xml";

@@ -23,7 +23,7 @@ namespace App
 
             } catch (Exception ex) { MessageBox.Show(ex.Message); }
             // Close runs outside the try so the file is flushed even after a write error.
-            sw.Close();
+            if (sw != null) sw.Close();
         }
         public void saveItems()
         {
@@ -34,7 +34,7 @@ namespace App
                 sw.WriteLine(i.toSave());
             }
             } catch (Exception ex) { MessageBox.Show(ex.Message); }
-            sw.Close();
+            if (sw != null) sw.Close();
         }
         public void saveInvoices()
         {
@@ -45,7 +45,7 @@ namespace App
                 sw.WriteLine(inv.toSave());
             }
             } catch (Exception ex) { MessageBox.Show(ex.Message); }
-            sw.Close();
+            if (sw != null) sw.Close();
         }
     }
 }

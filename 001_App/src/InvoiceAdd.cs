@@ -77,10 +77,10 @@ namespace App
 
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            // Int32.Parse throws on non-numeric input here; only empty text is caught before it.
-            if (invoiceCtrl1.TextBoxId.Text != "" && checkId(Int32.Parse(invoiceCtrl1.TextBoxId.Text)))
+            // Text that isn't a whole number, an empty one included, gets the message at the end.
+            if (Int32.TryParse(invoiceCtrl1.TextBoxId.Text, out int id) && checkId(id))
             {
-                inv.ID = Int32.Parse(invoiceCtrl1.TextBoxId.Text);
+                inv.ID = id;
 
                 // The type must be exactly one of the two listed words, with case and accents as
                 // shown.
@@ -95,16 +95,21 @@ namespace App
                     errMsg.Add("Typ musí být vyplněn a může nabívat pouze hodnot:\n\"Přijatá\" nebo \"Vydaná\"");
                 }
 
-                // Non-empty text that matches no person leaves Supplier unchanged without raising
-                // an error.
+                // Non-empty text that matches no person is an error too.
                 if (invoiceCtrl1.ComboSupplier.Text != "")
                 {
+                    inv.Supplier = null;
                     foreach (Data.Person p in Data.Core.people)
                     {
                         if (invoiceCtrl1.ComboSupplier.Text.CompareTo(p.Name + " " + p.Surname) == 0)
                         {
                             inv.Supplier = p;
                         }
+                    }
+                    if (inv.Supplier == null)
+                    {
+                        error = true;
+                        errMsg.Add("Dodavatel nebyl nalezen");
                     }
                 }
                 else
@@ -115,12 +120,18 @@ namespace App
 
                 if (invoiceCtrl1.ComboSubscriber.Text != "")
                 {
+                    inv.Subscriber = null;
                     foreach (Data.Person p in Data.Core.people)
                     {
                         if (invoiceCtrl1.ComboSubscriber.Text.CompareTo(p.Name + " " + p.Surname) == 0)
                         {
                             inv.Subscriber = p;
                         }
+                    }
+                    if (inv.Subscriber == null)
+                    {
+                        error = true;
+                        errMsg.Add("Odběratel nebyl nalezen");
                     }
                 }
                 else
@@ -130,10 +141,22 @@ namespace App
                 }
                 
                 inv.Paid = invoiceCtrl1.CheckBoxPaid.Checked;
-                // Created and DueDays are set even when an earlier check failed;
-                // DueDays throws on empty or non-numeric text.
+                // Created and DueDays are set even when an earlier check failed.
                 inv.Created = DateTime.Parse(invoiceCtrl1.DateTimeCreated.Text);
-                inv.DueDays = Int32.Parse(invoiceCtrl1.TextBoxDueDays.Text);
+                if (Int32.TryParse(invoiceCtrl1.TextBoxDueDays.Text, out int dueDays))
+                {
+                    inv.DueDays = dueDays;
+                }
+                else if (invoiceCtrl1.TextBoxDueDays.Text != "")
+                {
+                    error = true;
+                    errMsg.Add("Počet dní do splatnosti musí být celé číslo");
+                }
+                else
+                {
+                    error = true;
+                    errMsg.Add("Počet dní do splatnosti nemůže být prázdný");
+                }
 
                 if (error) //if there is error, shout it
                 {

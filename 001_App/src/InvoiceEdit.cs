@@ -70,16 +70,15 @@ namespace App
 		}
 
 		/// <summary>
-		/// Each field is written into inv as soon as it passes its check. A rejected attempt
-		/// therefore still leaves the earlier fields changed.
+		/// The fields are written into inv only when all of them pass, so a rejected attempt
+		/// leaves inv as it was.
 		/// </summary>
 		private void buttonOk_Click(object sender, EventArgs e)
 		{
-			if(invoiceCtrl1.TextBoxType.Text != "" && (invoiceCtrl1.TextBoxType.Text.CompareTo("Přijatá") == 0 || invoiceCtrl1.TextBoxType.Text.CompareTo("Vydaná") == 0))
-			{
-				inv.Name = invoiceCtrl1.TextBoxType.Text;
-			}
-			else
+			Person supplier = null, subscriber = null;
+			int dueDays = 0;
+
+			if(invoiceCtrl1.TextBoxType.Text.CompareTo("Přijatá") != 0 && invoiceCtrl1.TextBoxType.Text.CompareTo("Vydaná") != 0)
 			{
 				error = true;
 				errMsg.Add("Typ musí být vyplněn a může nabívat pouze hodnot:\n\"Přijatá\" nebo \"Vydaná\"");
@@ -88,13 +87,18 @@ namespace App
 			if(invoiceCtrl1.ComboSupplier.Text != "")
 			{
 				// The match is on the full "Name Surname" text. With duplicate names the last
-				// match wins. With no match, Supplier keeps its old value.
+				// match wins. With no match, it is an error.
 				foreach (Person p in Core.people)
 				{
 					if(invoiceCtrl1.ComboSupplier.Text.CompareTo(p.Name + " " + p.Surname) == 0)
 					{
-						inv.Supplier = p;
+						supplier = p;
 					}
+				}
+				if(supplier == null)
+				{
+					error = true;
+					errMsg.Add("Dodavatel nebyl nalezen");
 				}
 			}
 			else
@@ -109,8 +113,13 @@ namespace App
 				{
 					if(invoiceCtrl1.ComboSubscriber.Text.CompareTo(p.Name + " " + p.Surname) == 0)
 					{
-						inv.Subscriber = p;
+						subscriber = p;
 					}
+				}
+				if(subscriber == null)
+				{
+					error = true;
+					errMsg.Add("Odběratel nebyl nalezen");
 				}
 			}
 			else
@@ -119,22 +128,15 @@ namespace App
 				errMsg.Add("Přijmení nemůže být prázdné");
 			}
 
-			inv.Paid = invoiceCtrl1.CheckBoxPaid.Checked;
-
-			// This parses the text that the picker shows for the date the constructor set, in the
-			// current culture.
-			inv.Created = DateTime.Parse(invoiceCtrl1.DateTimeCreated.Text);
-
-			if(invoiceCtrl1.TextBoxDueDays.Text != "")
-			{
-				// Only empty text is rejected. Non-numeric text makes int.Parse throw
-				// FormatException.
-				inv.DueDays = int.Parse(invoiceCtrl1.TextBoxDueDays.Text);
-			}
-			else
+			if(invoiceCtrl1.TextBoxDueDays.Text == "")
 			{
 				error = true;
 				errMsg.Add("Počet dní do splatnosti nemůže být prázdný");
+			}
+			else if(!int.TryParse(invoiceCtrl1.TextBoxDueDays.Text, out dueDays))
+			{
+				error = true;
+				errMsg.Add("Počet dní do splatnosti musí být celé číslo");
 			}
 
 			// All messages go into one box. The list and flag are reset so the next click starts
@@ -152,9 +154,18 @@ namespace App
 			}
 			else
 			{
+				inv.Name = invoiceCtrl1.TextBoxType.Text;
+				inv.Supplier = supplier;
+				inv.Subscriber = subscriber;
+				inv.Paid = invoiceCtrl1.CheckBoxPaid.Checked;
+				// This parses the text that the picker shows for the date the constructor set, in
+				// the current culture.
+				inv.Created = DateTime.Parse(invoiceCtrl1.DateTimeCreated.Text);
+				inv.DueDays = dueDays;
+				// An item already on the invoice is not added again.
 				foreach (Item item in invoiceCtrl1.CheckedListBoxInv.CheckedItems)
 				{
-					inv.addItem(item);
+					if(!inv.Items.Contains(item)) inv.addItem(item);
 				}
 				Close();
 			}
@@ -168,6 +179,8 @@ namespace App
 			switch (e.KeyCode)
 			{
 				case Keys.Return:
+					// Handled keeps the key from reaching buttonOk's own KeyUp, which would save again.
+					e.Handled = true;
 					buttonOk.PerformClick();
 					break;
 				case Keys.Escape:

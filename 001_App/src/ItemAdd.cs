@@ -65,11 +65,10 @@ namespace App
 
 		private void buttonOk_Click(object sender, EventArgs e)
 		{
-			// The && short-circuit keeps empty text away from int.Parse. Non-numeric text still
-			// throws.
-			if(itemCtrl1.TextBoxId.Text != "" && checkId(int.Parse(itemCtrl1.TextBoxId.Text)))
+			// Text that isn't a whole number, an empty one included, gets the message at the end.
+			if(int.TryParse(itemCtrl1.TextBoxId.Text, out int id) && checkId(id))
 			{
-				item.ID = int.Parse(itemCtrl1.TextBoxId.Text);
+				item.ID = id;
 
 				if(itemCtrl1.TextBoxDesc.Text != "")
 				{
@@ -81,9 +80,14 @@ namespace App
 					errMsg.Add("Popis nemůže být prázdný");
 				}
 
-				if(itemCtrl1.TextBoxQuantity.Text != "")
+				if(int.TryParse(itemCtrl1.TextBoxQuantity.Text, out int quantity))
 				{
-					item.Quantity = int.Parse(itemCtrl1.TextBoxQuantity.Text);
+					item.Quantity = quantity;
+				}
+				else if(itemCtrl1.TextBoxQuantity.Text != "")
+				{
+					error = true;
+					errMsg.Add("Množství musí být celé číslo");
 				}
 				else
 				{
@@ -91,9 +95,14 @@ namespace App
 					errMsg.Add("Množství nemůže být prázdné");
 				}
 
-				if(itemCtrl1.TextBoxPrice.Text != "")
+				if(int.TryParse(itemCtrl1.TextBoxPrice.Text, out int pricePerQ))
 				{
-					item.PricePerQ = int.Parse(itemCtrl1.TextBoxPrice.Text);
+					item.PricePerQ = pricePerQ;
+				}
+				else if(itemCtrl1.TextBoxPrice.Text != "")
+				{
+					error = true;
+					errMsg.Add("Cena za jednotku musí být celé číslo");
 				}
 				else
 				{

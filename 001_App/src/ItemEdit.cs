@@ -61,39 +61,39 @@ namespace App
 		}
 
 		/// <summary>
-		/// Each field is written into item as soon as it passes. A rejected attempt still leaves
-		/// the earlier fields changed, and non-numeric text makes int.Parse throw.
+		/// The fields are written into item only when all of them pass, so a rejected attempt
+		/// leaves item as it was.
 		/// </summary>
 		private void buttonOk_Click(object sender, EventArgs e)
 		{
-				if(itemCtrl1.TextBoxDesc.Text != "")
-				{
-					item.Description = itemCtrl1.TextBoxDesc.Text;
-				}
-				else
+				int quantity = 0, pricePerQ = 0;
+
+				if(itemCtrl1.TextBoxDesc.Text == "")
 				{
 					error = true;
 					errMsg.Add("Popis nemůže být prázdný");
 				}
 
-				if(itemCtrl1.TextBoxQuantity.Text != "")
-				{
-					item.Quantity = int.Parse(itemCtrl1.TextBoxQuantity.Text);
-				}
-				else
+				if(itemCtrl1.TextBoxQuantity.Text == "")
 				{
 					error = true;
 					errMsg.Add("Množství nemůže být prázdné");
 				}
-
-				if(itemCtrl1.TextBoxPrice.Text != "")
+				else if(!int.TryParse(itemCtrl1.TextBoxQuantity.Text, out quantity))
 				{
-					item.PricePerQ = int.Parse(itemCtrl1.TextBoxPrice.Text);
+					error = true;
+					errMsg.Add("Množství musí být celé číslo");
 				}
-				else
+
+				if(itemCtrl1.TextBoxPrice.Text == "")
 				{
 					error = true;
 					errMsg.Add("Cena za jednotku nemůže být prázdná");
+				}
+				else if(!int.TryParse(itemCtrl1.TextBoxPrice.Text, out pricePerQ))
+				{
+					error = true;
+					errMsg.Add("Cena za jednotku musí být celé číslo");
 				}
 
 				// The messages are joined into one box, then the list and flag are reset for the
@@ -111,6 +111,9 @@ namespace App
 				}
 				else
 				{
+					item.Description = itemCtrl1.TextBoxDesc.Text;
+					item.Quantity = quantity;
+					item.PricePerQ = pricePerQ;
 					item.Price = item.PricePerQ * item.Quantity;
 					Close();
 				}

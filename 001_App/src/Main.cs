@@ -48,7 +48,7 @@ namespace App {
             pe.Show();
 
             // update window
-            showPerson();
+            pe.FormClosed += delegate { showPerson(); };
         }
         private void menuShowPeople_Click(object sender, EventArgs e) {
             showPerson();
@@ -78,7 +78,7 @@ namespace App {
             pa.Show();
 
             // update window
-            showPerson();
+            pa.FormClosed += delegate { showPerson(); };
         }
 
         private void menuDelPeople_Click(object sender, EventArgs e) {
@@ -199,7 +199,7 @@ namespace App {
             ie.Show();
 
             // update window
-            showInvoices();
+            ie.FormClosed += delegate { showInvoices(); };
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace App {
             ia.Show();
 
             // update window
-            showInvoices();
+            ia.FormClosed += delegate { showInvoices(); };
         }
 
         private void menuDelInvoice_Click(object sender, EventArgs e) {
@@ -250,7 +250,7 @@ namespace App {
             ia.Show();
 
             // update window
-            showItems();
+            ia.FormClosed += delegate { showItems(); };
         }
 
         private void menuEditItem_Click(object sender, EventArgs e) {
@@ -263,7 +263,7 @@ namespace App {
             ie.Show();
 
             // update window
-            showItems();
+            ie.FormClosed += delegate { showItems(); };
 
         }
 

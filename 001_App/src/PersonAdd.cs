@@ -60,9 +60,9 @@ namespace App
 
 		private void buttonOk_Click(object sender, EventArgs e)
 		{
-			if(personCtrl1.TextBoxCompanyId.Text != "" && checkId(int.Parse(personCtrl1.TextBoxCompanyId.Text)))
+			if(int.TryParse(personCtrl1.TextBoxCompanyId.Text, out int companyId) && checkId(companyId))
 			{
-				person.CompanyId = int.Parse(personCtrl1.TextBoxCompanyId.Text);
+				person.CompanyId = companyId;
 
 				if(personCtrl1.TextBoxName.Text != "")
 				{
@@ -87,13 +87,23 @@ namespace App
 				person.BankAccount = personCtrl1.TextBoxBankAccount.Text;
 				person.TaxId = personCtrl1.TextBoxTaxId.Text;
 				person.Street = personCtrl1.TextBoxStreet.Text;
-				if(personCtrl1.TextBoxNr.Text != "")
+				if(int.TryParse(personCtrl1.TextBoxNr.Text, out int nr))
 				{
-					person.NR = int.Parse(personCtrl1.TextBoxNr.Text);
+					person.NR = nr;
 				}
-				if(personCtrl1.TextBoxPostCode.Text != "")
+				else if(personCtrl1.TextBoxNr.Text != "")
 				{
-					person.PostCode = int.Parse(personCtrl1.TextBoxPostCode.Text);
+					error = true;
+					errMsg.Add("Číslo popisné musí být celé číslo");
+				}
+				if(int.TryParse(personCtrl1.TextBoxPostCode.Text, out int postCode))
+				{
+					person.PostCode = postCode;
+				}
+				else if(personCtrl1.TextBoxPostCode.Text != "")
+				{
+					error = true;
+					errMsg.Add("PSČ musí být celé číslo");
 				}
 
 				if(error == true)

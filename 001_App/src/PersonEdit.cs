@@ -57,36 +57,30 @@ namespace App
 
 		private void buttonOk_Click(object sender, EventArgs e)
 		{
-			if(personCtrl1.TextBoxName.Text != "")
-			{
-				person.Name = personCtrl1.TextBoxName.Text;
-			}
-			else
+			// The fields are written into person only when all of them pass.
+			int nr = person.NR, postCode = person.PostCode;
+
+			if(personCtrl1.TextBoxName.Text == "")
 			{
 				error = true;
 				errMsg.Add("Jméno nemůže být prázdné");
 			}
 
-			if(personCtrl1.TextBoxSurname.Text != "")
-			{
-				person.Surname = personCtrl1.TextBoxSurname.Text;
-			}
-			else
+			if(personCtrl1.TextBoxSurname.Text == "")
 			{
 				error = true;
 				errMsg.Add("Přijmení nemůže být prázdné");
 			}
 
-			person.BankAccount = personCtrl1.TextBoxBankAccount.Text;
-			person.TaxId = personCtrl1.TextBoxTaxId.Text;
-			person.Street = personCtrl1.TextBoxStreet.Text;
-			if(personCtrl1.TextBoxNr.Text != "")
+			if(personCtrl1.TextBoxNr.Text != "" && !int.TryParse(personCtrl1.TextBoxNr.Text, out nr))
 			{
-				person.NR = int.Parse(personCtrl1.TextBoxNr.Text);
+				error = true;
+				errMsg.Add("Číslo popisné musí být celé číslo");
 			}
-			if(personCtrl1.TextBoxPostCode.Text != "")
+			if(personCtrl1.TextBoxPostCode.Text != "" && !int.TryParse(personCtrl1.TextBoxPostCode.Text, out postCode))
 			{
-				person.PostCode = int.Parse(personCtrl1.TextBoxPostCode.Text);
+				error = true;
+				errMsg.Add("PSČ musí být celé číslo");
 			}
 
 			if(error == true)
@@ -102,6 +96,13 @@ namespace App
 			}
 			else
 			{
+				person.Name = personCtrl1.TextBoxName.Text;
+				person.Surname = personCtrl1.TextBoxSurname.Text;
+				person.BankAccount = personCtrl1.TextBoxBankAccount.Text;
+				person.TaxId = personCtrl1.TextBoxTaxId.Text;
+				person.Street = personCtrl1.TextBoxStreet.Text;
+				person.NR = nr;
+				person.PostCode = postCode;
 				Close();
 			}
 		}
