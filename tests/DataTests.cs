@@ -31,10 +31,11 @@ namespace Tests
             BindingList<Person> loadedPeople = loader.loadPeople(Path.Combine(dir, "people.txt"));
             BindingList<Item> loadedItems = loader.loadItems(Path.Combine(dir, "items.txt"));
             BindingList<Invoice> loadedInvoices = loader.loadInvoices(Path.Combine(dir, "invoices.txt"), loadedPeople);
+            TextWriter stdout = Console.Out;
             StringWriter console = new StringWriter();
             Console.SetOut(console);
             Assert.Empty(loader.loadPeople(Path.Combine(dir, "missing.txt")));
-            Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
+            Console.SetOut(stdout);
             Directory.Delete(dir, true);
 
             Assert.Equal(people.Select(p => p.toSave()), loadedPeople.Select(p => p.toSave()));

@@ -114,7 +114,6 @@ namespace App
 					item.Description = itemCtrl1.TextBoxDesc.Text;
 					item.Quantity = quantity;
 					item.PricePerQ = pricePerQ;
-					item.Price = item.PricePerQ * item.Quantity;
 					Close();
 				}
 		}
