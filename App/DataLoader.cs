@@ -161,18 +161,18 @@ namespace App
                             // Supplier and subscriber are looked up by CompanyId in
                             // Data.Core.people, so people must be loaded before invoices; an
                             // unknown id gives a null person.
-                            Data.Person supplier = findPersonById(toInt(splitted[2]), Data.Core.people);
-                            Data.Person subscriber = findPersonById(toInt(splitted[3]),Data.Core.people);
+                            Data.Person subscriber = findPersonById(toInt(splitted[2]), Data.Core.people);
+                            Data.Person supplier = findPersonById(toInt(splitted[3]),Data.Core.people);
                             // The date in field 6 is read with a dot separator, so a value like
                             // "05.03.2014" parses as day 5, month 3, year 2014.
                             System.Globalization.DateTimeFormatInfo myDTFI = new System.Globalization.DateTimeFormatInfo();
                             myDTFI.ShortDatePattern = "dd-MM-yyyy";
                             myDTFI.DateSeparator = ".";
-                            DateTime test = Convert.ToDateTime(splitted[6], myDTFI);
+                            DateTime created = Convert.ToDateTime(splitted[6], myDTFI);
                             // Field 4 is a whole number and field 5 a boolean; a bad boolean
                             // silently becomes false.
-                            invoices.Add(new Data.Invoice(toInt(splitted[0]), splitted[1], supplier, subscriber,
-                                toInt(splitted[4]), toBoolean(splitted[5]), test));
+                            invoices.Add(new Data.Invoice(toInt(splitted[0]), splitted[1], subscriber, supplier,
+                                toInt(splitted[4]), toBoolean(splitted[5]), created));
                         }
                     }
                 }
@@ -212,16 +212,16 @@ namespace App
         /// </summary>
         private static bool toBoolean(String value)
         {
-            bool i = false;
+            bool boolValue = false;
             try
             {
-                i = Convert.ToBoolean(value);
+                boolValue = Convert.ToBoolean(value);
             }
             catch (FormatException)
             {
                 Console.WriteLine("Unable to convert '{0}' to a Boolean.", value);
             }
-            return i;
+            return boolValue;
         }
 
         /// <summary>
