@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 
@@ -129,12 +128,8 @@ namespace Data {
         public static Person findPersonById(int id, BindingList<Person> people) {
             // A linear search that returns the first match. With duplicate ids the later entries
             // are never found.
-            Person p;
-            using (IEnumerator<Person> enumerator = people.GetEnumerator()) {
-                while (enumerator.MoveNext()) {
-                    p = enumerator.Current;
-                    if (p.CompanyId == id) return p;
-                }
+            foreach (Person p in people) {
+                if (p.CompanyId == id) return p;
             }
             return null;
         }
