@@ -279,16 +279,16 @@ namespace App {
         private void menuExportXml_Click(object sender, EventArgs e) {
             // The export runs only when XmlExport is constructed. The argument names the scope,
             // and the same pattern is used for "people", "invoices" and "items".
-            XmlExport xml = new XmlExport("all");
+            new XmlExport("all");
         }
         private void menuPersonXml_Click(object sender, EventArgs e) {
-            XmlExport xml = new XmlExport("people");
+            new XmlExport("people");
         }
         private void menuInvoiceXml_Click(object sender, EventArgs e) {
-            XmlExport xml = new XmlExport("invoices");
+            new XmlExport("invoices");
         }
         private void menuItemXml_Click(object sender, EventArgs e) {
-            XmlExport xml = new XmlExport("items");
+            new XmlExport("items");
         }
 
         private void menuImportInvoices_Click(object sender, EventArgs e) {
